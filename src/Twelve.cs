@@ -414,7 +414,7 @@ namespace WindowsFormsApplication1
 
 
         /// <summary>
-        /// Writes 27 encrypted lines: 20 cells row by row, then barra, perdiste, puntos, mejor,
+        /// Writes 28 encrypted lines: 20 cells row by row, then barra, perdiste, puntos, mejor,
         /// aggressive, marked, moving, and the bar value. cargar reads them back in this exact
         /// order, so both must change together.
         /// </summary>
