@@ -84,6 +84,7 @@ namespace WindowsFormsApplication1
             pictureBox1.Show();
             progressBar1.Value = 0;
             perdiste = 3;
+            marca = false;
             puntos = 0; mejor=0;
             barra = 18;
             label1.Text = 0.ToString();

@@ -175,9 +175,14 @@ public class TwelveTests : IDisposable
         Assert.Equal(18, (int)Campo("barra"));
         Assert.Equal(3, Fichas(Tablero));
 
+        Pon("1 0 0 0");
+        Clic(0, 0);
         Evento("nuevoToolStripMenuItem_Click");
         Assert.False(barra.Visible);
         Assert.Equal(3, Fichas(Tablero));
+        Pon("0 0 0 0", "0 2 0 0");
+        Clic(1, 1);
+        Assert.Equal(new[] { 0, 22 }, new[] { Tablero[0, 0], Tablero[1, 1] });
     }
 
     [Fact]
