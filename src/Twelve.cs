@@ -464,6 +464,11 @@ namespace WindowsFormsApplication1
         {
             if (!clic)
                 menu.Play();
+            if (!File.Exists("salva.txt"))
+            {
+                MessageBox.Show("No hay ninguna partida guardada");
+                return;
+            }
             TextReader tr = new StreamReader("salva.txt");
             // The board is replaced entirely, so the file must hold all 5*4 cells.
             TW.numeros = new int[5, 4];

@@ -208,6 +208,8 @@ public class TwelveTests : IDisposable
     [Fact]
     public void Salvar_y_Cargar_devuelven_la_partida_guardada()
     {
+        File.Delete("salva.txt");
+        Assert.Equal(new[] { "No hay ninguna partida guardada" }, Evento("cargarToolStripMenuItem_Click"));
         Evento("agresivoToolStripMenuItem_Click");
         Pon("2 2 0 0");
         Clic(0, 0);
