@@ -478,6 +478,11 @@ namespace WindowsFormsApplication1
                 for (int j = 0; j < 4; j++)
                 {
                     TW.numeros[i, j] = int.Parse(Seguridad.DesEncripta(tr.ReadLine()));
+                    // A marked cell holds its value plus 20, so it gives back the selected cell.
+                    if (TW.numeros[i, j] >= 20)
+                    {
+                        x1 = i; y1 = j;
+                    }
                 }
             }
 

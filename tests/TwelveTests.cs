@@ -214,6 +214,8 @@ public class TwelveTests : IDisposable
         Pon("2 2 0 0");
         Clic(0, 0);
         Clic(0, 1);
+        Pon("0 3 0 0");
+        Clic(0, 1);
         int[,] guardado = (int[,])Tablero.Clone();
         Evento("salvarToolStripMenuItem_Click");
         string[] lineas = File.ReadAllLines("salva.txt");
@@ -221,12 +223,16 @@ public class TwelveTests : IDisposable
         Assert.DoesNotContain("3", lineas);
 
         Evento("nuevoToolStripMenuItem_Click");
+        Clic(4, 3);
+        Clic(4, 3);
         Evento("cargarToolStripMenuItem_Click");
         Assert.Equal(guardado, Tablero);
         Assert.Equal("3", Texto("label1"));
         Assert.Equal(3, Twelve.mejor);
         Assert.True((bool)Campo("agresivo"));
         Assert.Equal(10, ((ProgressBar)Campo("progressBar1")).Value);
+        Clic(0, 0);
+        Assert.Equal(3, Tablero[0, 0]);
     }
 
     [Fact]
