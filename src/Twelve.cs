@@ -166,7 +166,7 @@ namespace WindowsFormsApplication1
             /*variables que son ocupadas para el tamaño de las celdas en el recorrido*/
             int f = pictureBox1.Height / 5, c = pictureBox1.Width / 4;
             Tuple<int, int> x, y;
-            bool rape;
+            bool siguiente;
 
             // The first two entries are the start of the path, so a path needs at least two cells.
             y = a.Pop();
@@ -186,11 +186,11 @@ namespace WindowsFormsApplication1
                     pictureBox1.Refresh();
                 }
             }
-            rape = false;
+            siguiente = false;
             while (a.Count != 0)
             {
                 // After the first segment, the previous end becomes the new start.
-                if (rape)
+                if (siguiente)
                 {
                     y=x;
                     x=a.Pop();
@@ -206,7 +206,7 @@ namespace WindowsFormsApplication1
                     mover = true;
                     pictureBox1.Refresh();
                 }
-               rape = true;
+               siguiente = true;
             }
             // Clearing mover makes Paint draw the grid cell again instead of the animated
             // rectangle.
