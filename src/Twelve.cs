@@ -241,7 +241,7 @@ namespace WindowsFormsApplication1
         /*Evento que se encarga de realizar todos los procesos correspondientes al estar jugando*/
         private void pictureBox1_MouseClick(object sender, MouseEventArgs e)
         {
-            int e1 = 0;
+            int nuevas = 0;
 
             /*en caso de que se preciones la casilla 2 o se cancele la 1*/
             if (e.Button == MouseButtons.Left && marca)
@@ -278,7 +278,7 @@ namespace WindowsFormsApplication1
                 {
                     camino = TW.Camino(x1, y1, x2, y2);
                     Pila = TW.Recorrido(camino, x1, y1, x2, y2);
-                    e1 = 1;
+                    nuevas = 1;
                     Animacion(Pila);
                     TW.Suma(TW.numeros, x1, y1, x2, y2);
                     
@@ -293,7 +293,7 @@ namespace WindowsFormsApplication1
                         parimpar.Show();
 
                     }
-                    TW.GeneraNumeros(5, 4, e1);
+                    TW.GeneraNumeros(5, 4, nuevas);
                     count = 0;
                     // Read after Suma, so the score counts the merged target's value.
                     puntos += TW.numeros[x2, y2];
@@ -339,12 +339,12 @@ namespace WindowsFormsApplication1
 
                     camino = TW.Camino(x1, y1, x2, y2);
                     Pila = TW.Recorrido(camino, x1, y1, x2, y2);
-                    e1 = 2;
+                    nuevas = 2;
                     // This makes the counter land exactly on 20 instead of jumping from 19 to 21.
-                    if (perdiste == 19) e1 = 1;
+                    if (perdiste == 19) nuevas = 1;
                     Animacion(Pila);
                     TW.Suma(TW.numeros, x1, y1, x2, y2);
-                    TW.GeneraNumeros(5, 4, e1);
+                    TW.GeneraNumeros(5, 4, nuevas);
                     count = 0;
                     /*en casoq que se pueda realizar el agresivo*/
                     if (agresivo)
@@ -358,9 +358,9 @@ namespace WindowsFormsApplication1
                             progressBar1.Value = 0;
                         }
                     }
-                    // The counter is added after GeneraNumeros, so it uses the same e1 that was
+                    // The counter is added after GeneraNumeros, so it uses the same nuevas that was
                     // passed to it.
-                    perdiste += e1;
+                    perdiste += nuevas;
                     /*en caso de que pierda*/
                     if (perdiste == 20 && TW.Perdiste(TW.numeros))
                     {
