@@ -289,8 +289,7 @@ namespace WindowsFormsApplication1
                         MessageBox.Show("Felicidades has llegado al numero 12");
                         if(!clic)
                         ganaste.Play();
-                        Form2 parimpar = new Form2(true);
-                        parimpar.Show();
+                        new Form2(true).Show();
 
                     }
                     TW.GeneraNumeros(5, 4, nuevas);
@@ -328,8 +327,7 @@ namespace WindowsFormsApplication1
                         label.Hide(); label1.Hide(); label2.Hide(); label3.Hide();
                         progressBar1.Hide();
                         MessageBox.Show("No quedan más movimientos");
-                        Form2 parimpar = new Form2(true);
-                        parimpar.Show();
+                        new Form2(true).Show();
                     }
                 }
 
@@ -369,8 +367,7 @@ namespace WindowsFormsApplication1
                         progressBar1.Hide();
                         label.Hide(); label1.Hide(); label2.Hide(); label3.Hide();
                         MessageBox.Show("No quedan más movimientos");
-                        Form2 parimpar = new Form2(true);
-                        parimpar.Show();
+                        new Form2(true).Show();
                     }
                 }
             }
@@ -408,9 +405,7 @@ namespace WindowsFormsApplication1
 
         private void puntajeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form2 lo = new Form2(false);
-            lo.Show();
-              
+            new Form2(false).Show();
         }
 
 
