@@ -50,9 +50,9 @@ namespace WindowsFormsApplication1
         private Rectangle animacion;
         private bool mover;
         /// <summary>
-        /// True means muted; every Play call is guarded by !clic.
+        /// Every Play call is guarded by !silencio.
         /// </summary>
-        private bool clic = false;
+        private bool silencio = false;
         SoundPlayer menu = new SoundPlayer();
         SoundPlayer ganaste = new SoundPlayer();
         SoundPlayer per = new SoundPlayer();
@@ -253,7 +253,7 @@ namespace WindowsFormsApplication1
                 TW.numeros[x1, y1] = TW.numeros[x1, y1] - 20;
                 pictureBox1.Invalidate();
                 count = 1;
-                if (!clic)
+                if (!silencio)
                     mar.Play();
 
             }
@@ -266,7 +266,7 @@ namespace WindowsFormsApplication1
                 marca = true;
                 TW.numeros[x1, y1] = TW.numeros[x1, y1] + 20;
                 pictureBox1.Invalidate();
-                if (!clic)
+                if (!silencio)
                     mar.Play();
             }
 
@@ -287,7 +287,7 @@ namespace WindowsFormsApplication1
                     {
                         pictureBox1.Hide();
                         MessageBox.Show("Felicidades has llegado al numero 12");
-                        if(!clic)
+                        if(!silencio)
                         ganaste.Play();
                         new Form2(true).Show();
 
@@ -315,14 +315,14 @@ namespace WindowsFormsApplication1
                             TW.numeros = TW.Agresivo(TW.numeros);
                             barra = 18;
                             progressBar1.Value = 0;
-                            if (!clic)
+                            if (!silencio)
                                 riega.Play();
                         }
                     }
                     /*en caso de que pierda*/
                     if (perdiste == 20 && TW.Perdiste(TW.numeros))
                     {
-                        if (!clic)
+                        if (!silencio)
                             per.Play();
                         label.Hide(); label1.Hide(); label2.Hide(); label3.Hide();
                         progressBar1.Hide();
@@ -362,7 +362,7 @@ namespace WindowsFormsApplication1
                     /*en caso de que pierda*/
                     if (perdiste == 20 && TW.Perdiste(TW.numeros))
                     {
-                        if (!clic)
+                        if (!silencio)
                             per.Play();
                         progressBar1.Hide();
                         label.Hide(); label1.Hide(); label2.Hide(); label3.Hide();
@@ -416,7 +416,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void salvarToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!clic)
+            if (!silencio)
                 menu.Play();
             TextWriter tw = new StreamWriter("salva.txt");
             for (int i = 0; i < 5; i++)
@@ -457,7 +457,7 @@ namespace WindowsFormsApplication1
 
         private void cargarToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!clic)
+            if (!silencio)
                 menu.Play();
             if (!File.Exists("salva.txt"))
             {
@@ -525,22 +525,22 @@ namespace WindowsFormsApplication1
 
         private void button1_Click(object sender, EventArgs e)
         {
-            if (!clic)
+            if (!silencio)
             {
                 button1.BackgroundImage = Resources.sonidoof;
-                clic = true;
+                silencio = true;
             }
-            else if (clic)
+            else if (silencio)
             {
                 button1.BackgroundImage = Resources.sonidoon;
-                clic = false;
+                silencio = false;
 
             }
         }
 
         private void juegoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!clic)
+            if (!silencio)
                 menu.Play();
         }
         

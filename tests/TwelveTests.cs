@@ -241,10 +241,10 @@ public class TwelveTests : IDisposable
         Button boton = (Button)Campo("button1");
         System.Drawing.Image encendido = boton.BackgroundImage;
         Evento("button1_Click");
-        Assert.True((bool)Campo("clic"));
+        Assert.True((bool)Campo("silencio"));
         Assert.NotSame(encendido, boton.BackgroundImage);
         Evento("button1_Click");
-        Assert.False((bool)Campo("clic"));
+        Assert.False((bool)Campo("silencio"));
         Assert.True(File.Exists(((System.Media.SoundPlayer)Campo("mar")).SoundLocation));
     }
 }
