@@ -483,12 +483,10 @@ namespace WindowsFormsApplication1
 
             barra = int.Parse(Seguridad.DesEncripta(tr.ReadLine()));
             perdiste = int.Parse(Seguridad.DesEncripta(tr.ReadLine()));
-            // The score passes through the label text and is parsed back, so the label and field
-            // stay equal.
-            label1.Text = int.Parse(Seguridad.DesEncripta(tr.ReadLine())).ToString();
-            puntos = int.Parse(label1.Text);
-            label3.Text = (int.Parse(Seguridad.DesEncripta(tr.ReadLine()))).ToString();
-            mejor = int.Parse(label3.Text);
+            puntos = int.Parse(Seguridad.DesEncripta(tr.ReadLine()));
+            label1.Text = puntos.ToString();
+            mejor = int.Parse(Seguridad.DesEncripta(tr.ReadLine()));
+            label3.Text = mejor.ToString();
 
             if (Seguridad.DesEncripta(tr.ReadLine()) == "1")
             {
